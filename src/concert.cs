@@ -9,12 +9,12 @@ public class concert : MonoBehaviour
     {
         // Adding the component in Awake guarantees it exists before Start looks it up and disables
         // it.
-        GameObject.Find("girl3").AddComponent<ArrowEffect>();
+        GameObject.Find("girl3").AddComponent<LeftArrowEffect>();
     }
 	// Use this for initialization
     void Start() 
     {
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = false;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = false;
         // Alpha 0 hides each placeholder until the player makes a pick for it. The pick methods
         // set alpha back to 1.
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -251,9 +251,9 @@ public class concert : MonoBehaviour
         // Parenting the trophy sprite to girl3 makes it follow her position and growing scale from
         // this point on.
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        // ArrowEffect was added in Awake and disabled in Start, so a trophy pick is what turns it
+        // LeftArrowEffect was added in Awake and disabled in Start, so a trophy pick is what turns it
         // on.
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         a4 = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -262,9 +262,9 @@ public class concert : MonoBehaviour
     public void tro2()
     {
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         a4 = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (2)");
@@ -272,7 +272,7 @@ public class concert : MonoBehaviour
     public void tro3()
     {
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         a4 = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -281,7 +281,7 @@ public class concert : MonoBehaviour
     public void tro4()
     {
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         a4 = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -290,7 +290,7 @@ public class concert : MonoBehaviour
     public void tro5()
     {
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         a4 = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -299,7 +299,7 @@ public class concert : MonoBehaviour
     public void tro6()
     {
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        GameObject.Find("girl3").GetComponent<ArrowEffect>().enabled = true;
+        GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         a4 = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);

@@ -23,7 +23,7 @@ public class main : MonoBehaviour
 		
 		// girl2 gets its effect at once, while girl1 and girl3 get theirs only after their tweens
 		// finish.
-		GameObject.Find ("girl2").AddComponent<ArrowEffect>();
+		GameObject.Find ("girl2").AddComponent<LeftArrowEffect>();
 		
 		StartCoroutine ("makingScene");
 		
@@ -45,27 +45,27 @@ public class main : MonoBehaviour
 		iTween.MoveTo(GameObject.Find ("girl1"),iTween.Hash("x",1.6f,"y",-0.55f,"islocal",true,"time",1f,"easetype",iTween.EaseType.easeInOutElastic));
 		GameObject.Find("mainmenu").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(1f);
-		GameObject.Find("girl1").AddComponent<ArrowEffect>();
+		GameObject.Find("girl1").AddComponent<LeftArrowEffect>();
 		
 		iTween.MoveTo(GameObject.Find ("girl3"),iTween.Hash("x",-1.22f,"y",-0.8f,"islocal",true,"time",1f,"easetype",iTween.EaseType.easeInOutElastic));
 		GameObject.Find("mainmenu").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(1f);
-		GameObject.Find("girl3").AddComponent<ArrowEffect>();
+		GameObject.Find("girl3").AddComponent<LeftArrowEffect>();
 		
 		iTween.MoveTo(GameObject.Find ("play"),iTween.Hash("x",-2.46f,"y",-2.46f,"islocal",true,"time",1f,"easetype",iTween.EaseType.easeInOutElastic));
 		GameObject.Find("mainmenu").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(1f);
-		GameObject.Find("play").AddComponent<ButtonEffect>();
+		GameObject.Find("play").AddComponent<PlayButtonTween>();
 		
 		iTween.MoveTo(GameObject.Find ("more"),iTween.Hash("x",1.37f,"y",-4.31f,"islocal",true,"time",1f,"easetype",iTween.EaseType.easeInOutElastic));
 		GameObject.Find("mainmenu").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(1f);
-		GameObject.Find("more").AddComponent<ButtonEffect>();
+		GameObject.Find("more").AddComponent<PlayButtonTween>();
 
 		iTween.MoveTo(GameObject.Find ("ratreus"),iTween.Hash("x",2.18f,"y",-4.31f,"islocal",true,"time",1f,"easetype",iTween.EaseType.easeInOutElastic));
 		GameObject.Find("mainmenu").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(1f);
-		GameObject.Find("ratreus").AddComponent<ButtonEffect>();
+		GameObject.Find("ratreus").AddComponent<PlayButtonTween>();
 		
 		
 		for(int i=0;i<=2;i++)
