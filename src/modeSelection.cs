@@ -68,7 +68,7 @@ public class modeSelection : MonoBehaviour
 	{
 
 		DorbeVan.ShowInterstitial ();
-		Application.LoadLevel (1);
+		Application.LoadLevel (0);
 		
 	}
 

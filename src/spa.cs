@@ -376,9 +376,8 @@ public class spa : MonoBehaviour {
 	}
 	public void B6()
 	{
-		// B6 sets the sprite without calling hirCol, so hair stays hidden if hairSwap has not run
-		// yet.
 		GameObject.Find("hair").GetComponent<tk2dSprite>().SetSprite("H (2)");
+		hirCol();
 	}
 	
 	
