@@ -17,11 +17,12 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// An orthographic camera: a hundred screen units to a world unit, centred on its position.
+	/// An orthographic camera: 128 screen units to a world unit (a power of two, so that a point
+	/// mapped to the screen and back is the same point), centred on its position.
 	/// </summary>
 	public class Camera : Behaviour
 	{
-		const float pixelsPerUnit = 100f;
+		const float pixelsPerUnit = 128f;
 
 		public static Camera main => Engine.objects.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 
