@@ -251,7 +251,7 @@ public class concert : MonoBehaviour
         // Parenting the trophy sprite to girl3 makes it follow her position and growing scale from
         // this point on.
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        // LeftArrowEffect was added in Awake and disabled in Start, so a trophy pick is what turns it
+        // ArrowEffect was added in Awake and disabled in Start, so a trophy pick is what turns it
         // on.
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
