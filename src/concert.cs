@@ -4,6 +4,7 @@ using System.Collections;
 public class concert : MonoBehaviour 
 {
     bool a1, a2, a3, a4;
+    bool trophyStarted;
 	
     void Awake()
     {
@@ -310,8 +311,8 @@ public class concert : MonoBehaviour
 	void Update () 
     {
         // This check runs every frame once camera, stage and lights have all been picked; the
-        // trophy choice is not part of it. While it holds, the performer grows and trophyMove is
-        // started again on every frame.
+        // trophy choice is not part of it. While it holds, the performer grows, and trophyMove is
+        // started on the first such frame only.
         if (((a1 && a2) && a3))
         {
             if (GameObject.Find("girl3").transform.localScale.x <= 0.9f)
@@ -322,7 +323,11 @@ public class concert : MonoBehaviour
             }
             // The coroutine is started by its string name, so renaming trophyMove without changing
             // this string stops it from running.
-            StartCoroutine("trophyMove");
+            if (!trophyStarted)
+            {
+                trophyStarted = true;
+                StartCoroutine("trophyMove");
+            }
         }
 	}
 

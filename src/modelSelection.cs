@@ -106,7 +106,6 @@ public class modelSelection : MonoBehaviour
 	void Back()
 	{
 		DorbeVan.ShowInterstitial ();
-		           DorbeVan.ShowInterstitial ();
 		
 		Application.LoadLevel (0);
 		

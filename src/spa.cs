@@ -235,7 +235,11 @@ public class spa : MonoBehaviour {
 	public void Mask()
 	{
 		GameObject.Find("mask_tool").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,1f);
-		GameObject.Find("mask_tool").AddComponent<Drag>();
+		// A second press adds no second Drag, which would run MaskTool again.
+		if(GameObject.Find("mask_tool").GetComponent<Drag>()==null)
+		{
+			GameObject.Find("mask_tool").AddComponent<Drag>();
+		}
 	}
 	public void MaskTool()
 	{
@@ -387,8 +391,9 @@ public class spa : MonoBehaviour {
 		GameObject.Find("Hbtn").GetComponent<AudioSource>().Play();
 		cbtn = false;
 		GameObject.Find("effect1").GetComponent<ParticleSystem>().Play();
-		// Snaps the rack away instead of tweening it, and cbtn was already reset so the next Hbtn
-		// press brings it back in.
+		// Stops a rack tween that is still running and snaps the rack away, and cbtn was already
+		// reset so the next Hbtn press brings it back in.
+		iTween.Stop(GameObject.Find("hairRac"));
 		GameObject.Find("hairRac").transform.localPosition=new Vector3(-200f,100.99f,0f);
 	}
 	public void particle()

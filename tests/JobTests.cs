@@ -84,7 +84,9 @@ public class JobTests
 		Run("drag shawer rect1 110", "wait 1.5", "drag towal rect1 110", "wait 1.5");
 		Run("drag leman1 rect2 5", "drag leman2 rect3 5", "wait 4");
 		Run("drag pimpleRomovel rect4 2", "drag pimpleRomovel rect5 2", "drag pimpleRomovel rect6 2", "drag pimpleRomovel rect7 2", "wait 1.5");
-		Run("tap mask_support", "drag mask_tool rect1 110", "wait 1.5", "drag shawer1 rect1 110", "wait 2.5");
+		Run("tap mask_support", "tap mask_support", "drag mask_tool rect1 110", "wait 1.5", "show shawer1");
+		Assert.EndsWith("has=ScaleBtnEffect,Drag", Log.Last());
+		Run("drag shawer1 rect1 110", "wait 2.5");
 		Assert.False(On("next"));
 		Run("drag towal1 rect1 110", "wait 1.5");
 		Assert.True(On("next"));
@@ -171,7 +173,7 @@ public class JobTests
 		Assert.Equal(new[] { "grid cam (2)", "stage (3)", "lights (1)" }, new[] { "cameraplace", "stageplace", "lightsplace" }.Select(n => Sprite(n).spriteName));
 		Assert.True(Place("girl3").localScale.x > 0.9f);
 		Assert.False(On("cambtn") || On("stagebtn") || On("lightbtn"));
-		Assert.True(Place("Trophy").localPosition.x > 1.5f);
+		Assert.Equal(2.35f, Place("Trophy").localPosition.x, 3);
 		Assert.Equal(1f, Sprite("title").color.a);
 		Run("tap Trophy", "tap tro4", "wait 0.5");
 		Assert.Equal(Place("girl3"), Place("trophyplace").parent);
