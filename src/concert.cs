@@ -3,7 +3,7 @@ using System.Collections;
 
 public class concert : MonoBehaviour 
 {
-    bool a1, a2, a3, a4;
+    bool cameraPicked, stagePicked, lightsPicked, trophyPicked;
     bool trophyStarted;
 	
     void Awake()
@@ -25,10 +25,10 @@ public class concert : MonoBehaviour
         // The title stays invisible until trophyMove finishes.
         GameObject.Find("title").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("title").AddComponent<ScaleBtnEffect>();
-        a1 = false;
-        a2 = false;
-        a3 = false;
-        a4 = false;
+        cameraPicked = false;
+        stagePicked = false;
+        lightsPicked = false;
+        trophyPicked = false;
         // The first three children of "btn" are assumed to exist. They stay disabled until the
         // menu buttons finish sliding in, so no pick can happen during the intro.
         for (int i = 0; i <= 2; i++)
@@ -112,7 +112,7 @@ public class concert : MonoBehaviour
     public void Cam1()
     {
         soundParticle();
-        a1 = true;
+        cameraPicked = true;
         // The sprite is made opaque as well as swapped, because Start left it at alpha 0. Picking
         // again in the same menu only replaces the sprite.
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
@@ -121,67 +121,67 @@ public class concert : MonoBehaviour
     public void Cam2()
     {
         soundParticle();
-        a1 = true;
+        cameraPicked = true;
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().SetSprite("grid cam (2)");
     }
     public void Cam3()
     {
         soundParticle();
-        a1 = true;
+        cameraPicked = true;
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().SetSprite("grid cam (3)");
     }
     public void Cam4()
     {
         soundParticle();
-        a1 = true;
+        cameraPicked = true;
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().SetSprite("grid cam (4)");
     }
     public void Cam5()
     {
         soundParticle();
-        a1 = true;
+        cameraPicked = true;
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().SetSprite("grid cam (5)");
     }
     public void Cam6()
     {
         soundParticle();
-        a1 = true;
+        cameraPicked = true;
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("cameraplace").GetComponent<tk2dSprite>().SetSprite("grid cam (6)");
     }
 
     /// <summary>
-    /// The stage picks set a2, which Update needs together with a1 and a3 before the performer
-    /// grows.
+    /// The stage picks set stagePicked, which Update needs together with cameraPicked and
+    /// lightsPicked before the performer grows.
     /// </summary>
     public void sta1()
     {
         soundParticle();
-        a2 = true;
+        stagePicked = true;
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().SetSprite("stage (1)");
     }
     public void sta2()
     {
         soundParticle();
-        a2 = true;
+        stagePicked = true;
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1,1);
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().SetSprite("stage (2)");
     }
     public void sta3()
     {
         soundParticle();
-        a2 = true;
+        stagePicked = true;
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().SetSprite("stage (3)");
     }
     public void sta4()
     {
-        a2 = true;
+        stagePicked = true;
         soundParticle();
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().SetSprite("stage (4)");
@@ -189,60 +189,60 @@ public class concert : MonoBehaviour
     public void sta5()
     {
         soundParticle();
-        a2 = true;
+        stagePicked = true;
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().SetSprite("stage (5)");
     }
     public void sta6()
     {
         soundParticle();
-        a2 = true;
+        stagePicked = true;
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("stageplace").GetComponent<tk2dSprite>().SetSprite("stage (6)");
     }
     
     /// <summary>
-    /// The light picks set a3, the last of the three flags Update waits for.
+    /// The light picks set lightsPicked, the last of the three flags Update waits for.
     /// </summary>
     public void lig1()
     {
         soundParticle();
-        a3 = true;
+        lightsPicked = true;
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().SetSprite("lights (1)");
     }
     public void lig2()
     {
         soundParticle();
-        a3 = true;
+        lightsPicked = true;
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().SetSprite("lights (2)");
     }
     public void lig3()
     {
         soundParticle();
-        a3 = true;
+        lightsPicked = true;
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().SetSprite("lights (3)");
     }
     public void lig4()
     {
         soundParticle();
-        a3 = true;
+        lightsPicked = true;
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().SetSprite("lights (4)");
     }
     public void lig5()
     {
         soundParticle();
-        a3 = true;
+        lightsPicked = true;
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().SetSprite("lights (5)");
     }
     public void lig6()
     {
         soundParticle();
-        a3 = true;
+        lightsPicked = true;
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("lightsplace").GetComponent<tk2dSprite>().SetSprite("lights (6)");
     }
@@ -256,7 +256,7 @@ public class concert : MonoBehaviour
         // on.
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
-        a4 = true;
+        trophyPicked = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (1)");
     }
@@ -266,7 +266,7 @@ public class concert : MonoBehaviour
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
-        a4 = true;
+        trophyPicked = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (2)");
     }
@@ -275,7 +275,7 @@ public class concert : MonoBehaviour
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
-        a4 = true;
+        trophyPicked = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (3)");
     }
@@ -284,7 +284,7 @@ public class concert : MonoBehaviour
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
-        a4 = true;
+        trophyPicked = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (4)");
     }
@@ -293,7 +293,7 @@ public class concert : MonoBehaviour
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
-        a4 = true;
+        trophyPicked = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (5)");
     }
@@ -302,7 +302,7 @@ public class concert : MonoBehaviour
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
-        a4 = true;
+        trophyPicked = true;
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("trophyplace").GetComponent<tk2dSprite>().SetSprite("trfy (6)");
     }
@@ -313,7 +313,7 @@ public class concert : MonoBehaviour
         // This check runs every frame once camera, stage and lights have all been picked; the
         // trophy choice is not part of it. While it holds, the performer grows, and trophyMove is
         // started on the first such frame only.
-        if (((a1 && a2) && a3))
+        if (((cameraPicked && stagePicked) && lightsPicked))
         {
             if (GameObject.Find("girl3").transform.localScale.x <= 0.9f)
             {

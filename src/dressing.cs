@@ -10,13 +10,13 @@ using System.Collections;
 public class dressing : MonoBehaviour
 {
 	/// <summary>
-	/// One flag per rack: b1 dress, b2 shoes, b3 necklace, b4 make-up. Each is set by any of that
+	/// One flag per rack: dress, shoes, necklace, make-up. Each is set by any of that
 	/// rack's twelve handlers and never cleared within the scene.
 	/// </summary>
-	bool b1;
-	bool b2;
-	bool b3;
-	bool b4;
+	bool dressPicked;
+	bool shoePicked;
+	bool nacklessPicked;
+	bool mikePicked;
 
 	
 	
@@ -26,10 +26,10 @@ public class dressing : MonoBehaviour
 	/// </summary>
 	void Start ()
 	{
-		b1=false;
-		b2=false;
-		b3=false;
-		b4=false;
+		dressPicked=false;
+		shoePicked=false;
+		nacklessPicked=false;
+		mikePicked=false;
 		
 		// Assumes "btn" has at least four children; GetChild throws if fewer exist.
 		for(int i=0;i<=3;i++)
@@ -148,13 +148,13 @@ public class dressing : MonoBehaviour
 
 	
 	/// <summary>
-	/// Dress handlers D1 to D12 differ only in the sprite name. Each must set b1, or the next
+	/// Dress handlers D1 to D12 differ only in the sprite name. Each must set dressPicked, or the next
 	/// button never unlocks.
 	/// </summary>
 	public void D1()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		// The sprite name must match an entry in the tk2dSprite's collection exactly, spaces and
 		// brackets included.
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (1)");
@@ -163,77 +163,77 @@ public class dressing : MonoBehaviour
 	public void D2()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (2)");
 	}
 	
 	public void D3()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (3)");
 	}
 	
 	public void D4()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (4)");
 	}
 	
 	public void D5()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (5)");
 	}
 	
 	public void D6()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (6)");
 	}
 	
 	public void D7()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (7)");
 	}
 	
 	public void D8()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (8)");
 	}
 	
 	public void D9()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (9)");
 	}
 	
 	public void D10()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (10)");
 	}
 
 	public void D11()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (11)");
 	}
 	
 	public void D12()
 	{
 		particleAndSound();
-		b1=true;
+		dressPicked=true;
 		GameObject.Find("dress").GetComponent<tk2dSprite>().SetSprite("dress (12)");
 	}
 
@@ -241,89 +241,89 @@ public class dressing : MonoBehaviour
 
 
 	/// <summary>
-	/// Shoe handlers S1 to S12; each sets b2.
+	/// Shoe handlers S1 to S12; each sets shoePicked.
 	/// </summary>
 	public void S1()	
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (1)");
 	}
 	
 	public void S2()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (2)");
 	}
 	
 	public void S3()		
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (3)");
 	}
 	
 	public void S4()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (4)");
 	}
 	
 	public void S5()		
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (5)");
 	}
 	
 	public void S6()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (6)");
 	}
 	
 	public void S7()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (7)");
 	}
 	
 	public void S8()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (8)");
 	}
 	
 	public void S9()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (9)");
 	}
 	
 	public void S10()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (10)");
 	}
 	
 	public void S11()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (11)");
 	}
 	
 	public void S12()
 	{
 		particleAndSound();
-		b2=true;
+		shoePicked=true;
 		GameObject.Find("shoe").GetComponent<tk2dSprite>().SetSprite("shoes (12)");
 	}
 
@@ -331,177 +331,177 @@ public class dressing : MonoBehaviour
 
 
 	/// <summary>
-	/// Necklace handlers N1 to N12; each sets b3. The object and sprite names are spelt as the
+	/// Necklace handlers N1 to N12; each sets nacklessPicked. The object and sprite names are spelt as the
 	/// scene and collection use them.
 	/// </summary>
 	public void N1()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (1)");
 	}
 	
 	public void N2()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (2)");
 	}
 	
 	public void N3()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (3)");
 	}
 	
 	public void N4()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (4)");
 	}
 	
 	public void N5()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (5)");
 	}
 	
 	public void N6()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (6)");
 	}
 	
 	public void N7()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (7)");
 	}
 	
 	public void N8()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (8)");
 	}
 	
 	public void N9()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (9)");
 	}
 	
 	public void N10()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (10)");
 	}
 	
 	public void N11()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (11)");
 	}
 	
 	public void N12()
 	{
 		particleAndSound();
-		b3=true;
+		nacklessPicked=true;
 		GameObject.Find("nackless").GetComponent<tk2dSprite>().SetSprite("nacklace (12)");
 	}
 
 	/// <summary>
-	/// Make-up handlers M1 to M12; each sets b4 and swaps the sprite on the "mike" object.
+	/// Make-up handlers M1 to M12; each sets mikePicked and swaps the sprite on the "mike" object.
 	/// </summary>
 	public void M1()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (1)");
 	}
 	
 	public void M2()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (2)");
 	}
 	
 	public void M3()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (3)");
 	}
 	
 	public void M4()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (4)");
 	}
 	
 	public void M5()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (5)");
 	}
 	
 	public void M6()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (6)");
 	}
 	
 	public void M7()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (7)");
 	}
 	
 	public void M8()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (8)");
 	}
 	
 	public void M9()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (9)");
 	}
 	
 	public void M10()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (10)");
 	}
 	
 	public void M11()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (11)");
 	}
 	
 	public void M12()
 	{
 		particleAndSound();
-		b4=true;
+		mikePicked=true;
 		GameObject.Find("mike").GetComponent<tk2dSprite>().SetSprite("mix (12)");
 	}
 	
@@ -534,7 +534,7 @@ public class dressing : MonoBehaviour
 	{
 		// Runs every frame once all four picks exist, re-enabling and re-showing next repeatedly.
 		// This is harmless because the values it writes never change.
-		if(b1&&b2&&b3&&b4)
+		if(dressPicked&&shoePicked&&nacklessPicked&&mikePicked)
 			{
 
 				GameObject.Find("next").GetComponent<tk2dButton>().enabled=true;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Makeover screen: four flags (s1 lens, s2 blush, s3 lipstick, s4 eye shadow) gate the next
+/// Makeover screen: four flags (lens, blush, lipstick and eye shadow picked) gate the next
 /// button, which Update enables once all four are true.
 /// </summary>
 public class salon : MonoBehaviour
@@ -11,10 +11,10 @@ public class salon : MonoBehaviour
 	private void Start()
 	{
 		this.bcount = 0;
-		this.s1 = false;
-		this.s2 = false;
-		this.s3 = false;
-		this.s4 = false;
+		this.lensPicked = false;
+		this.blushPicked = false;
+		this.lipPicked = false;
+		this.eyeShaderPicked = false;
 		GameObject.Find("Bbrash").AddComponent<Drag>();
 		GameObject.Find("Bbrash").AddComponent<ScaleBtnEffect>();
 		// The blush layer starts at alpha 0; only BlashesBtn raises it to 0.5, so picking a blush
@@ -176,93 +176,93 @@ public class salon : MonoBehaviour
 
 	public void e1B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
-		// The lens pickers e1B..e12B differ only in the sprite index; each sets s1 before the
+		// The lens pickers e1B..e12B differ only in the sprite index; each sets lensPicked before the
 		// sprite changes.
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (1)");
 	}
 
 	public void e2B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (2)");
 	}
 
 	public void e3B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (3)");
 	}
 
 	public void e4B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (4)");
 	}
 
 	public void e5B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (5)");
 	}
 
 	public void e6B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (6)");
 	}
 
 	public void e7B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (7)");
 	}
 
 	public void e8B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (8)");
 	}
 
 	public void e9B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (9)");
 	}
 
 	public void e10B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (10)");
 	}
 
 	public void e11B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (11)");
 	}
 
 	public void e12B()
 	{
-		this.s1 = true;
+		this.lensPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeslenz").GetComponent<tk2dSprite>().SetSprite("lens (12)");
 	}
 
 	public void B1B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (1)");
 		// Choosing a blush only moves the brush to x -2.18; unlike the other pickers it plays no
 		// particles or sound here, and BrashBack is what gives that feedback.
@@ -271,77 +271,77 @@ public class salon : MonoBehaviour
 
 	public void B2B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (2)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B3B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (3)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B4B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (4)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B5B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (5)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B6B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (6)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B7B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (7)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B8B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (8)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B9B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (9)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B10B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (10)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B11B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (11)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
 
 	public void B12B()
 	{
-		this.s2 = true;
+		this.blushPicked = true;
 		GameObject.Find("blashes").GetComponent<tk2dSprite>().SetSprite("blushon (12)");
 		GameObject.Find("Bbrash").transform.localPosition = new Vector3(-2.18f, 0.13f, 0f);
 	}
@@ -378,168 +378,168 @@ public class salon : MonoBehaviour
 
 	public void L1()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (1)");
 	}
 
 	public void L2()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (2)");
 	}
 
 	public void L3()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (3)");
 	}
 
 	public void L4()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (4)");
 	}
 
 	public void L5()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (5)");
 	}
 
 	public void L6()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (6)");
 	}
 
 	public void L7()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (7)");
 	}
 
 	public void L8()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (8)");
 	}
 
 	public void L9()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (9)");
 	}
 
 	public void L10()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (10)");
 	}
 
 	public void L11()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (11)");
 	}
 
 	public void L12()
 	{
-		this.s3 = true;
+		this.lipPicked = true;
 		this.particleAndSound();
 		GameObject.Find("lip1").GetComponent<tk2dSprite>().SetSprite("lips (12)");
 	}
 
 	public void Es1()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es1");
 	}
 
 	public void Es2()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es2");
 	}
 
 	public void Es3()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es3");
 	}
 
 	public void Es4()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es4");
 	}
 
 	public void Es5()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es5");
 	}
 
 	public void Es6()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es6");
 	}
 
 	public void Es7()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es7");
 	}
 
 	public void Es8()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es8");
 	}
 
 	public void Es9()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es9");
 	}
 
 	public void Es10()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es10");
 	}
 
 	public void Es11()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es11");
 	}
 
 	public void Es12()
 	{
-		this.s4 = true;
+		this.eyeShaderPicked = true;
 		this.particleAndSound();
 		GameObject.Find("eyeShader").GetComponent<tk2dSprite>().SetSprite("es12");
 	}
@@ -558,7 +558,7 @@ public class salon : MonoBehaviour
 	{
 		// Checked every frame rather than in each picker, so any order of choices unlocks the
 		// button; once set, the flags are never cleared, so it stays unlocked.
-		if (this.s1 && this.s2 && this.s3 && this.s4)
+		if (this.lensPicked && this.blushPicked && this.lipPicked && this.eyeShaderPicked)
 		{
 			GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("next").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
@@ -587,11 +587,11 @@ public class salon : MonoBehaviour
 	/// </summary>
 	private int bcount;
 
-	private bool s1;
+	private bool lensPicked;
 
-	private bool s2;
+	private bool blushPicked;
 
-	private bool s3;
+	private bool lipPicked;
 
-	private bool s4;
+	private bool eyeShaderPicked;
 }

@@ -8,13 +8,13 @@ using System.Collections.Generic;
 /// second shower, second towel.
 /// </summary>
 public class spa : MonoBehaviour {
-	private bool cbtn;
+	private bool racShown;
 
 	// Use this for initialization
 	void Start () {
-		// cbtn tracks whether the hair rack is shown; Hbtn toggles it and hirCol resets it to
+		// racShown tracks whether the hair rack is shown; Hbtn toggles it and hirCol resets it to
 		// false after a pick.
-		cbtn=false;
+		racShown=false;
 		GameObject.Find("hair1").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,1f);
 		GameObject.Find("support").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("shawer").AddComponent<ScaleBtnEffect>();
@@ -321,15 +321,15 @@ public class spa : MonoBehaviour {
 	{
 		// The else branch always runs when the first does not, so each press flips the rack
 		// between in and out.
-		if(cbtn == false)
+		if(racShown == false)
 		{
 			StartCoroutine("racCome");
-			cbtn = true;
+			racShown = true;
 		}
-		else if(cbtn == true)
+		else if(racShown == true)
 		{
 			StartCoroutine("racback");
-			cbtn = false;
+			racShown = false;
 		}
 	}
 
@@ -389,9 +389,9 @@ public class spa : MonoBehaviour {
 	{
 		hairSwap();
 		GameObject.Find("Hbtn").GetComponent<AudioSource>().Play();
-		cbtn = false;
+		racShown = false;
 		GameObject.Find("effect1").GetComponent<ParticleSystem>().Play();
-		// Stops a rack tween that is still running and snaps the rack away, and cbtn was already
+		// Stops a rack tween that is still running and snaps the rack away, and racShown was already
 		// reset so the next Hbtn press brings it back in.
 		iTween.Stop(GameObject.Find("hairRac"));
 		GameObject.Find("hairRac").transform.localPosition=new Vector3(-200f,100.99f,0f);
