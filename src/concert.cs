@@ -252,8 +252,8 @@ public class concert : MonoBehaviour
         // Parenting the trophy sprite to girl3 makes it follow her position and growing scale from
         // this point on.
         GameObject.Find("trophyplace").transform.parent = GameObject.Find("girl3").transform;
-        // ArrowEffect was added in Awake and disabled in Start, so a trophy pick is what turns it
-        // on.
+        // LeftArrowEffect was added in Awake and disabled in Start, so a trophy pick is what
+        // turns it on.
         GameObject.Find("girl3").GetComponent<LeftArrowEffect>().enabled = true;
         soundParticle();
         trophyPicked = true;
@@ -313,7 +313,7 @@ public class concert : MonoBehaviour
         // This check runs every frame once camera, stage and lights have all been picked; the
         // trophy choice is not part of it. While it holds, the performer grows, and trophyMove is
         // started on the first such frame only.
-        if (((cameraPicked && stagePicked) && lightsPicked))
+        if (cameraPicked && stagePicked && lightsPicked)
         {
             if (GameObject.Find("girl3").transform.localScale.x <= 0.9f)
             {

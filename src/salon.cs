@@ -60,62 +60,13 @@ public class salon : MonoBehaviour
 	{
 		// The four tab buttons slide in together over 1 second to x 2.4, stacked at y 1.55, 0.31,
 		// -1.07 and -2.27.
-		iTween.MoveTo(GameObject.Find("eyebtn"), iTween.Hash(new object[]
-		{
-			"x",
-			2.4f,
-			"y",
-			1.55f,
-			"islocal",
-			true,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
-		iTween.MoveTo(GameObject.Find("blasbtn"), iTween.Hash(new object[]
-		{
-			"x",
-			2.4f,
-			"y",
-			0.31f,
-			"islocal",
-			true,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
-		iTween.MoveTo(GameObject.Find("lipbtn"), iTween.Hash(new object[]
-		{
-			"x",
-			2.4f,
-			"y",
-			-1.07f,
-			"islocal",
-			true,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
-		iTween.MoveTo(GameObject.Find("lashesbtn"), iTween.Hash(new object[]
-		{
-			"x",
-			2.4f,
-			"y",
-			-2.27f,
-			"islocal",
-			true,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(GameObject.Find("eyebtn"), iTween.Hash("x", 2.4f, "y", 1.55f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("blasbtn"), iTween.Hash("x", 2.4f, "y", 0.31f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("lipbtn"), iTween.Hash("x", 2.4f, "y", -1.07f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("lashesbtn"), iTween.Hash("x", 2.4f, "y", -2.27f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.linear));
 		GameObject.Find("bg").GetComponent<AudioSource>().Play();
 		// The wait has nothing after it, so the coroutine ends once the tweens have been started.
 		yield return new WaitForSeconds(1f);
-		yield break;
 	}
 
 	public void LipBtn()
@@ -358,22 +309,9 @@ public class salon : MonoBehaviour
 
 	private IEnumerator brashback()
 	{
-		iTween.MoveTo(GameObject.Find("Bbrash"), iTween.Hash(new object[]
-		{
-			"x",
-			-6.4f,
-			"y",
-			0.13f,
-			"islocal",
-			true,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(GameObject.Find("Bbrash"), iTween.Hash("x", -6.4f, "y", 0.13f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.linear));
 		GameObject.Find("bg").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(1f);
-		yield break;
 	}
 
 	public void L1()
@@ -572,7 +510,7 @@ public class salon : MonoBehaviour
 		// scene loads.
 		GameManager.Instance.levelfoure++;
 		PlayerPrefs.SetInt("level4", GameManager.Instance.levelfoure);
-		// Scene 1 is the menu in build order; both Next2 and Back2 return there.
+		// Scene 1 is level selection in build order; both Next2 and Back2 return there.
 		Application.LoadLevel(1);
 	}
 
